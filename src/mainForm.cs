@@ -178,7 +178,7 @@ namespace TileEditor
             int x = e.X, y = e.Y;
             if ((x > 100 && x < 612 && y > 100 && y < 484) && blockDrawing == false)
             {
-                x = x - (x % 16) + 4; y = y - (y % 16) + 4;
+                x = x - (x - 100) % 16; y = y - (y - 100) % 16;
                 lblCursor.Left = x;
                 lblCursor.Top = y;
                 rzad = (y - 100) / 16;
@@ -316,6 +316,7 @@ namespace TileEditor
             }
             tbxWynik.Text += " .BYTE 0" + Environment.NewLine;
 
+            tbxWynik.SelectAll();
             tbxWynik.Copy();
         }
 
