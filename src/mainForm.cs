@@ -58,6 +58,8 @@ namespace TileEditor
                         break;
                     this.tiles_Sciezki[licznik] = linia; licznik++;
                 } licznik--;
+                if (licznik > 0 && nudTileNr.Value > licznik)
+                    nudTileNr.Value = licznik;
                 this.ileDostepnychTile = licznik;
                 tekst.Close();
                 fs.Close();
@@ -93,8 +95,8 @@ namespace TileEditor
             {
                 if (rzad > 0)
                 {
-                    lblCursor.Top -= (KrokKursora() * 16);
-                    rzad -= KrokKursora();
+                    lblCursor.Top -= (Math.Min(KrokKursora(), rzad) * 16);
+                    rzad -= Math.Min(KrokKursora(), rzad);
                     AktualizujWspolrzedne();
                 }
             }
@@ -114,8 +116,8 @@ namespace TileEditor
             {
                 if (rzad < 23)
                 {
-                    lblCursor.Top += (KrokKursora() * 16);
-                    rzad += KrokKursora();
+                    lblCursor.Top += (Math.Min(KrokKursora(), 23 - rzad) * 16);
+                    rzad += Math.Min(KrokKursora(), 23 - rzad);
                     AktualizujWspolrzedne();
                 }
             }
@@ -132,8 +134,8 @@ namespace TileEditor
             {
                 if (kolumna > 0)
                 {
-                    lblCursor.Left -= (KrokKursora() * 16);
-                    kolumna -= KrokKursora();
+                    lblCursor.Left -= (Math.Min(KrokKursora(), kolumna) * 16);
+                    kolumna -= Math.Min(KrokKursora(), kolumna);
                     AktualizujWspolrzedne();
                 }
             }
@@ -153,8 +155,8 @@ namespace TileEditor
             {
                 if (kolumna < 31)
                 {
-                    lblCursor.Left += (KrokKursora() * 16);
-                    kolumna += KrokKursora();
+                    lblCursor.Left += (Math.Min(KrokKursora(), 31 - kolumna) * 16);
+                    kolumna += Math.Min(KrokKursora(), 31 - kolumna);
                     AktualizujWspolrzedne();
                 }
             }
@@ -199,8 +201,17 @@ namespace TileEditor
 
         private void btnTile_Click(object sender, EventArgs e)
         {
+            if (tiles_Sciezki == null)
+                return;
             Image oryginalny = new Bitmap(tiles_Sciezki[wybranyTileNr]);
             Image pomniejszony = new Bitmap(oryginalny, lblCursor.Width, lblCursor.Height);
+            if (tileNr == tileImageList.Length)
+            {
+                Array.Resize(ref tileImageList, tileNr + 100);
+                int[,] wiekszaLista = new int[tileNr + 100, 5];
+                Array.Copy(tileDataList, wiekszaLista, tileDataList.Length);
+                tileDataList = wiekszaLista;
+            }
             tileImageList[tileNr] = pomniejszony;
             tileDataList[tileNr,0] = wybranyTileNr;
             tileDataList[tileNr,1] = H;
@@ -213,6 +224,8 @@ namespace TileEditor
 
         private void btnBlock_Click(object sender, EventArgs e)
         {
+            if (tiles_Sciezki == null)
+                return;
             if (blockDrawing == false)
             {
                 blockDrawing = true;
@@ -230,6 +243,13 @@ namespace TileEditor
                 nudTileNr.Enabled = true;
                 Image oryginalny = new Bitmap(tiles_Sciezki[wybranyTileNr]);
                 Image pomniejszony = new Bitmap(oryginalny, blockTileWidth, blockTileHeight);
+                if (blockNr == blockImageList.Length)
+                {
+                    Array.Resize(ref blockImageList, blockNr + 100);
+                    int[,] wiekszaLista = new int[blockNr + 100, 7];
+                    Array.Copy(blockDataList, wiekszaLista, blockDataList.Length);
+                    blockDataList = wiekszaLista;
+                }
                 blockImageList[blockNr] = pomniejszony;
                 blockDataList[blockNr, 0] = wybranyTileNr;
                 blockDataList[blockNr, 1] = H;
@@ -250,6 +270,7 @@ namespace TileEditor
             g = e.Graphics;
             Image tlo = new Bitmap("Background.png");
             g.DrawImage(tlo, 100, 100, 512, 384);
+            tlo.Dispose();
 
             if (ileBlockNaEkranie > 0)
             {

@@ -33,6 +33,8 @@ namespace TileEditor.Tests
 
         static string Lines(params string[] lines) { return string.Join(Environment.NewLine, lines); }
 
+        static int Count(string text, string line) { return text.Split(new[] { line + Environment.NewLine }, StringSplitOptions.None).Length - 1; }
+
         void Raise(string method, EventArgs args)
         {
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
@@ -84,7 +86,7 @@ namespace TileEditor.Tests
                     if (dialog == null || ++ticks < 10)
                         return;
                     timer.Stop();
-                    All(dialog).OfType<ComboBox>().First(c => c.Text == "openFileDialog1").Text = list;
+                    All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = list;
                     All(dialog).OfType<Button>().First(b => b.Text == "Open").PerformClick();
                 };
                 timer.Start();
@@ -151,17 +153,21 @@ namespace TileEditor.Tests
         [Fact]
         public void TileButton_DrawsTheTileInTheCursorCell()
         {
+            Press("btnTile");
             LoadTiles(1);
             ClickBoard(137, 137);
-            Press("btnTile");
+            for (int i = 0; i < 101; i++)
+                Press("btnTile");
             using (var shot = Paint())
                 Assert.Equal(Color.White.ToArgb(), shot.GetPixel(140, 140).ToArgb());
-            Assert.Contains(" .BYTE 1,66" + Environment.NewLine, Result());
+            Assert.Equal(101, Count(Result(), " .BYTE 1,66"));
         }
 
         [Fact]
         public void BlockButton_GrowsTheBlockWithArrowsThenPlacesIt()
         {
+            Press("btnBlock");
+            Press("btnBlock");
             LoadTiles(2);
             Get<NumericUpDown>("nudTileNr").Value = 2;
             ClickBoard(137, 137);
@@ -177,6 +183,12 @@ namespace TileEditor.Tests
             Assert.True(Get<NumericUpDown>("nudTileNr").Enabled);
             Assert.Equal(new Size(32, 16), Get<Label>("lblCursor").Size);
             Assert.Contains(" .BYTE 2,3,2,66" + Environment.NewLine, Result());
+            for (int i = 0; i < 100; i++)
+            {
+                Press("btnBlock");
+                Press("btnBlock");
+            }
+            Assert.Equal(100, Count(Result(), " .BYTE 2,1,1,66"));
         }
 
         [Fact]
@@ -221,6 +233,10 @@ namespace TileEditor.Tests
             Assert.Equal(3, box.Value);
             box.Value = 0;
             Assert.Equal(1, box.Value);
+            box.Value = 3;
+            LoadTiles(2);
+            Assert.Equal(2, box.Value);
+            Assert.Equal(new Size(32, 16), Get<Button>("btnTileObrazek").Image.Size);
         }
 
         [Fact]
@@ -233,6 +249,17 @@ namespace TileEditor.Tests
             Press("btnDown");
             Press("btnRight");
             Assert.Equal(new[] { "23", "31", "80", "255" }, Position());
+            Get<CheckBox>("cbxFastCursor").Checked = true;
+            ClickBoard(569, 441);
+            Press("btnDown");
+            Press("btnRight");
+            Assert.Equal(new[] { "23", "31", "80", "255" }, Position());
+            Assert.Equal(new Point(596, 468), Get<Label>("lblCursor").Location);
+            ClickBoard(137, 137);
+            Press("btnUp");
+            Press("btnLeft");
+            Assert.Equal(new[] { "0", "0", "64", "0" }, Position());
+            Assert.Equal(new Point(100, 100), Get<Label>("lblCursor").Location);
         }
 
         [Fact]
