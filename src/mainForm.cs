@@ -73,10 +73,10 @@ namespace TileEditor
         {
             wybranyTileNr = (int)nudTileNr.Value;
             Image oryginalny = new Bitmap(tiles_Sciezki[wybranyTileNr]);
-            Image pomniejszony = new Bitmap(oryginalny, oryginalny.Width*2, oryginalny.Height*2);
-            btnTileObrazek.Image = pomniejszony;
-            lblCursor.Width = pomniejszony.Width;
-            lblCursor.Height = pomniejszony.Height;
+            Image przeskalowany = new Bitmap(oryginalny, oryginalny.Width*2, oryginalny.Height*2);
+            btnTileObrazek.Image = przeskalowany;
+            lblCursor.Width = przeskalowany.Width;
+            lblCursor.Height = przeskalowany.Height;
             this.Refresh();
         }
 
@@ -204,7 +204,7 @@ namespace TileEditor
             if (tiles_Sciezki == null)
                 return;
             Image oryginalny = new Bitmap(tiles_Sciezki[wybranyTileNr]);
-            Image pomniejszony = new Bitmap(oryginalny, lblCursor.Width, lblCursor.Height);
+            Image przeskalowany = new Bitmap(oryginalny, lblCursor.Width, lblCursor.Height);
             if (tileNr == tileImageList.Length)
             {
                 Array.Resize(ref tileImageList, tileNr + 100);
@@ -212,7 +212,7 @@ namespace TileEditor
                 Array.Copy(tileDataList, wiekszaLista, tileDataList.Length);
                 tileDataList = wiekszaLista;
             }
-            tileImageList[tileNr] = pomniejszony;
+            tileImageList[tileNr] = przeskalowany;
             tileDataList[tileNr,0] = wybranyTileNr;
             tileDataList[tileNr,1] = H;
             tileDataList[tileNr,2] = L;
@@ -242,7 +242,7 @@ namespace TileEditor
                 btnBlock.BackColor = Color.FromName("Control");
                 nudTileNr.Enabled = true;
                 Image oryginalny = new Bitmap(tiles_Sciezki[wybranyTileNr]);
-                Image pomniejszony = new Bitmap(oryginalny, blockTileWidth, blockTileHeight);
+                Image przeskalowany = new Bitmap(oryginalny, blockTileWidth, blockTileHeight);
                 if (blockNr == blockImageList.Length)
                 {
                     Array.Resize(ref blockImageList, blockNr + 100);
@@ -250,7 +250,7 @@ namespace TileEditor
                     Array.Copy(blockDataList, wiekszaLista, blockDataList.Length);
                     blockDataList = wiekszaLista;
                 }
-                blockImageList[blockNr] = pomniejszony;
+                blockImageList[blockNr] = przeskalowany;
                 blockDataList[blockNr, 0] = wybranyTileNr;
                 blockDataList[blockNr, 1] = H;
                 blockDataList[blockNr, 2] = L;
