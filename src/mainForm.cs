@@ -48,7 +48,6 @@ namespace TileEditor
             {
                 this.tiles_Sciezki = new string[257];
                 string nazwaPliku = openFileDialog1.FileName;
-                FileStream fs = new FileStream(nazwaPliku, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 StreamReader tekst = new StreamReader(nazwaPliku); int licznik = 1;
                 string linia;
                 while (true)
@@ -62,7 +61,6 @@ namespace TileEditor
                     nudTileNr.Value = licznik;
                 this.ileDostepnychTile = licznik;
                 tekst.Close();
-                fs.Close();
                 nudTileNr.Visible = true;
                 btnTileObrazek.Visible = true;
                 AktualizujTile();
