@@ -192,7 +192,7 @@ namespace TileEditor
             tbxRzad.Text = rzad.ToString();
             tbxKolumna.Text = kolumna.ToString();
             H = ((rzad >> 3) * 8) + 64;
-            tbxH.Text = (H).ToString();
+            tbxH.Text = H.ToString();
             L = ((rzad & 7) * 32) + kolumna;
             tbxL.Text = L.ToString();
         }
